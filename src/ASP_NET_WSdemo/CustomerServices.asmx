@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" CodeBehind="CustomerServices.asmx.cs" Class="ASP.NET_WSdemo.CustomerServices" %>
