@@ -30,6 +30,7 @@ def save_customer():
 
 
 server = subprocess.Popen(["./start.sh"], cwd=sys.path[0])
+tests = (get_customer_list, get_customer, save_customer)
 failed = 0
 try:
     for _ in range(120):
@@ -38,7 +39,7 @@ try:
             break
         except OSError:
             time.sleep(1)
-    for test in (get_customer_list, get_customer, save_customer):
+    for test in tests:
         try:
             test()
         except Exception as e:
@@ -47,5 +48,5 @@ try:
 finally:
     server.terminate()
     server.wait()
-print("%d passed, %d failed" % (3 - failed, failed))
+print("%d passed, %d failed" % (len(tests) - failed, failed))
 sys.exit(failed > 0)
