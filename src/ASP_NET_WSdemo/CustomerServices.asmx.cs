@@ -43,7 +43,7 @@ namespace ASP.NET_WSdemo
         [ScriptMethod(ResponseFormat = System.Web.Script.Services.ResponseFormat.Json, UseHttpGet = true)]
         public Customer getCustomer(int id)
         {
-            Customer _customer = new Customer
+            Customer customer = new Customer
             {
                 id = id,
                 Name = "CustomerName" + id.ToString(),
@@ -55,10 +55,10 @@ namespace ASP.NET_WSdemo
             for (int i = 0; i < 5; i++)
             {
                 var order = new Order { date = DateTime.Now.ToShortDateString(), number = Guid.NewGuid().ToString() };
-                _customer.ordersList.Add(order);
+                customer.ordersList.Add(order);
             }
 
-            return _customer;
+            return customer;
         }
 
         [WebMethod]
