@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel.Design.Serialization;
 using System.Web;
 using System.Web.Script.Serialization;
 using System.Web.Script.Services;
 using System.Web.Services;
-using System.Web.UI.WebControls;
 using ASP.NET_WSdemo.Models;
 
 namespace ASP.NET_WSdemo
